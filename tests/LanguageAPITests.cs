@@ -54,6 +54,32 @@ namespace SendClipboard.Tests
         }
 
         [Fact]
+        public void TranslationIsCreatedEditedAndSaved()
+        {
+            UseFreshUserFolder();
+            LanguageAPI api = new LanguageAPI();
+            api.LoadLanguage(9);
+
+            api.CreateAndLoadLanguageFile(1036, "Tester", 9);
+            api.SetText("HintForm", "Caption", "Astuce");
+            api.SetText("HintForm", "Caption", "Conseil");
+            Assert.Equal("Conseil", api.GetText("HintForm", "Caption"));
+
+            string folder = Path.Combine(Path.GetTempPath(), "SendClipboardTests", Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            api.SaveSelectedLanguageFile(folder);
+            Assert.True(File.Exists(Path.Combine(folder, "French (France).lng")));
+            api.SaveSelectedLanguageFile();
+            Assert.True(File.Exists(Path.Combine(HelperFunctions.GetUserAppPath(), "French (France).lng")));
+
+            api.LoadLanguage(1036);
+            Assert.Equal(1036, api.GetSelectedLanguageLCID());
+            Assert.Equal("Conseil", api.GetText("HintForm", "Caption"));
+            Assert.Equal(new[] { "HintForm" }, api.GetLanguageSections());
+            Assert.Equal("French (France)", LanguageAPI.GetLanguageName(1036));
+        }
+
+        [Fact]
         public void LanguageFromUICulture()
         {
             UseFreshUserFolder();

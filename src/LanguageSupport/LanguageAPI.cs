@@ -104,10 +104,11 @@ namespace SendClipboard.LanguageSupport
                 IsDefaultLanguageMissing())
             {
                 // check if language files were updated
+                int selectedLanguageLCID = selectedLanguageID > -1 ? Languages[selectedLanguageID].LCID : -1;
                 // reload all language files
                 LoadLanguagesFiles();
                 // reload language and default language ids
-                selectedLanguageID = selectedLanguageID > -1 ? GetLanguageID(Languages[selectedLanguageID].LCID) : -1;
+                selectedLanguageID = GetLanguageID(selectedLanguageLCID);
                 // The reload can reorder the list, so both indexes are looked up again by LCID
                 // rather than reused.
                 defaultLanguageID = GetLanguageID(DEFAULT_LCID);

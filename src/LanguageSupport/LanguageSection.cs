@@ -45,7 +45,7 @@ namespace SendClipboard.LanguageSupport
                 Items = new List<LanguageItem>();
             }
 
-            int languageItem = GetItemIndex(itemName);
+            int languageItem = GetItemIndex(itemName.ToLower());
             if (languageItem == -1)
             {
                 Items.Add(new LanguageItem(itemName));
