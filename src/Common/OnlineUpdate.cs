@@ -77,7 +77,7 @@ namespace SendClipboard.Common
         /// </summary>
         private readonly DateTime DEFAULT_DATE = new DateTime(1900, 1, 1, 0, 0, 0);
         private readonly int PROGRAM_ID = 1;
-        private readonly string VERSION_CHECK_URL = @"https://updates.example/api/version.php?id={0}";
+        private readonly string VERSION_CHECK_URL = System.Configuration.ConfigurationManager.AppSettings["VersionCheckUrl"] ?? @"https://updates.example/api/version.php?id={0}";
         private readonly int VERSION_LENGTH = 4;
 
         private string _onlineVersion;
