@@ -450,7 +450,7 @@ namespace SendClipboard.LanguageSupport
         private void SetLanguageFilePaths()
         {
             // getting the path for the user dir languages
-            string userLanguagesDir = GetUserConfigPath();
+            string userLanguagesDir = Common.HelperFunctions.GetUserAppPath();
 
             if (!Directory.Exists(userLanguagesDir))
             {
