@@ -103,9 +103,10 @@ namespace SendClipboard.Common
 
             try
             {
-                WebClient wc = new WebClient();
-                result = wc.DownloadString(string.Format(VERSION_CHECK_URL, PROGRAM_ID));
-                wc.Dispose();
+                using (WebClient wc = new WebClient())
+                {
+                    result = wc.DownloadString(string.Format(VERSION_CHECK_URL, PROGRAM_ID));
+                }
             }
             catch
             {

@@ -473,9 +473,10 @@ namespace SendClipboard.LanguageSupport
                 // All public properties of LanguageFile are written as XML. Renaming a property
                 // changes the file format and breaks loading of existing files.
                 XmlSerializer writer = new XmlSerializer(typeof(LanguageFile));
-                FileStream file = new FileStream(filename, FileMode.Create);
-                writer.Serialize(file, Languages[languageFileID]);
-                file.Close();
+                using (FileStream file = new FileStream(filename, FileMode.Create))
+                {
+                    writer.Serialize(file, Languages[languageFileID]);
+                }
             }
         }
 
@@ -490,9 +491,10 @@ namespace SendClipboard.LanguageSupport
             if (File.Exists(filename))
             {
                 XmlSerializer reader = new XmlSerializer(typeof(LanguageFile));
-                StreamReader file = new StreamReader(filename);
-                result = (LanguageFile)reader.Deserialize(file);
-                file.Close();
+                using (StreamReader file = new StreamReader(filename))
+                {
+                    result = (LanguageFile)reader.Deserialize(file);
+                }
             }
 
             return result;
