@@ -28,9 +28,8 @@ namespace SendClipboard.Common
             {
                 string result = _onlineVersion;
 
-                // _lastRefresh holds the time the next check is due. Each getter may trigger a
-                // refresh, and a refresh updates all three values.
-                if (_lastRefresh < DateTime.Now)
+                // Each getter may trigger a refresh, and a refresh updates all three values.
+                if (_nextRefresh < DateTime.Now)
                 {
                     RefreshOnlineVersion();
                     result = _onlineVersion;
@@ -46,7 +45,7 @@ namespace SendClipboard.Common
             {
                 string result = _onlineUrl;
 
-                if (_lastRefresh < DateTime.Now)
+                if (_nextRefresh < DateTime.Now)
                 {
                     RefreshOnlineVersion();
                     result = _onlineUrl;
@@ -62,7 +61,7 @@ namespace SendClipboard.Common
             {
                 bool result = _isNewer;
 
-                if (_lastRefresh < DateTime.Now)
+                if (_nextRefresh < DateTime.Now)
                 {
                     RefreshOnlineVersion();
                     result = _isNewer;
@@ -83,13 +82,13 @@ namespace SendClipboard.Common
         private string _onlineVersion;
         private string _onlineUrl;
         private bool _isNewer;
-        private DateTime _lastRefresh;
+        private DateTime _nextRefresh;
 
         protected OnlineUpdate()
         {
             _onlineVersion = string.Empty;
             _onlineUrl = string.Empty;
-            _lastRefresh = DEFAULT_DATE;
+            _nextRefresh = DEFAULT_DATE;
         }
 
         /// <summary>
@@ -123,7 +122,7 @@ namespace SendClipboard.Common
 
             GC.Collect();
 
-            _lastRefresh = DateTime.Now.AddDays(1);
+            _nextRefresh = DateTime.Now.AddDays(1);
         }
 
         private bool IsVersionNewer()
