@@ -225,9 +225,9 @@ namespace SendClipboard.LanguageSupport
         /// <returns></returns>
         public int GetBestLCID()
         {
-            int result = 9;
+            int result = DEFAULT_LCID;
             // The match is on the exact LCID, so a UI culture with no loaded file of the same LCID
-            // falls back to 9.
+            // falls back to DEFAULT_LCID.
             LanguageFile lang = LoadLanguageFileWithLCID(GetCurrentCulturInfo().LCID);
             if (lang != null)
             {
@@ -271,8 +271,8 @@ namespace SendClipboard.LanguageSupport
                     break;
                 }
 
-                // LCID 9 is the English file and 1031 the German one.
-                if (Languages[i].LCID == 9)
+                // DEFAULT_LCID is the English file and 1031 the German one.
+                if (Languages[i].LCID == DEFAULT_LCID)
                 {
                     GB = true;
                 }
@@ -314,17 +314,17 @@ namespace SendClipboard.LanguageSupport
             // Returns true as soon as any LCID in DEFAULT_LANGUAGES has no loaded file.
             for (int i = 0; i < CreateDefaultLanguages.DEFAULT_LANGUAGES.Length; i++)
             {
-                bool dummy = false;
+                bool found = false;
                 for (int j = 0; j < Languages.Count; j++)
                 {
                     if (Languages[j].LCID == CreateDefaultLanguages.DEFAULT_LANGUAGES[i])
                     {
-                        dummy = true;
+                        found = true;
                         break;
                     }
                 }
 
-                if (!dummy)
+                if (!found)
                 {
                     result = true;
                     break;
