@@ -10,8 +10,8 @@ namespace SendClipboard.LanguageSupport
     public static class CreateDefaultLanguages
     {
         /// <summary>
-        /// Public and not readonly, so any code can change this value at runtime. Nothing shown
-        /// here reads it.
+        /// Public and not readonly, so any code can change this value at runtime. LanguageAPI
+        /// compares each file's LanguageVersion with it.
         /// </summary>
         public static float VERSION = 0.4f;
         public static String SECTION_MAINFORM = "MainForm";
